@@ -1,0 +1,17 @@
+namespace Pomeditor.Properties {
+    
+    
+    /// <summary>
+    /// Holds no settings values; the constructor and both handlers do nothing.
+    /// </summary>
+    public sealed class Settings {
+        public Settings() {
+        }
+        
+        private void SettingChangingEventHandler(object sender, global::System.Configuration.SettingChangingEventArgs e) {
+        }
+        
+        private void SettingsSavingEventHandler(object sender, global::System.ComponentModel.CancelEventArgs e) {
+        }
+    }
+}
