@@ -608,6 +608,12 @@ namespace pomeditor
             textBox1.Focus();
         }
 
+        //次を検索
+        private void menuNext_Click(object sender, EventArgs e)
+        {
+            textBox1_KeyDown(textBox1, new KeyEventArgs(Keys.F3)); // F3と同じ下の検索
+        }
+
         //置換
         private void menuReplace_Click(object sender, EventArgs e)
         {
@@ -1910,6 +1916,7 @@ namespace pomeditor
             this.削除ToolStripMenuItem.Name = "削除ToolStripMenuItem";
             this.削除ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.削除ToolStripMenuItem.Text = "削除";
+            this.削除ToolStripMenuItem.Click += new System.EventHandler(this.menuDelete_Click);
             // 
             // menuMojiP
             // 
@@ -1970,6 +1977,7 @@ namespace pomeditor
             this.menuNext.ShowShortcutKeys = false;
             this.menuNext.Size = new System.Drawing.Size(152, 22);
             this.menuNext.Text = "次を検索";
+            this.menuNext.Click += new System.EventHandler(this.menuNext_Click);
             // 
             // menuReplace
             // 

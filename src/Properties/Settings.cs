@@ -1,10 +1,10 @@
-namespace Pomeditor.Properties {
+namespace pomeditor.Properties {
     
     
     /// <summary>
-    /// Holds no settings values; the constructor and both handlers do nothing.
+    /// The settings values are in Settings.Designer.cs; the constructor and both handlers do nothing.
     /// </summary>
-    public sealed class Settings {
+    public sealed partial class Settings {
         public Settings() {
         }
         
