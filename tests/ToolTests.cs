@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using pomeditor;
+using Xunit;
+using static Ui;
+
+public class ToolTests
+{
+    [Fact]
+    public void CalendarShowsAndClosesOnEscape()
+    {
+        Run(form =>
+        {
+            When<calenderForm>(dialog => Key(dialog, Keys.Escape));
+            Click(form, "menuCalender");
+        });
+    }
+
+    [Fact]
+    public void VersionShowsTheFirmwareAndClosesOnEnter()
+    {
+        Run(form =>
+        {
+            string shown = null;
+            When<versionForm>(dialog =>
+            {
+                shown = Find<Label>(dialog, "versionLabel").Text;
+                Key(dialog, Keys.Return);
+            });
+            Click(form, "menuVersion");
+            Assert.StartsWith("ファームウェア： Ver.", shown);
+        });
+    }
+
+    [Fact]
+    public void CharacterMapRunsTheProgramOfThatName()
+    {
+        var folder = Path.GetDirectoryName(TempFile(""));
+        var ran = Path.Combine(folder, "charmap.ran");
+        File.Delete(ran);
+        var program = Path.Combine(folder, "charmap.exe");
+        File.WriteAllText(program, "#!/bin/sh\ntouch '" + ran + "'\n");
+        Process.Start("chmod", "+x " + program).WaitForExit();
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+        try
+        {
+            Run(form => Click(form, "menuMojiP"));
+            for (int i = 0; i < 100 && !File.Exists(ran); i++) Thread.Sleep(100);
+            Assert.True(File.Exists(ran));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+    }
+
+    [Fact]
+    public void AttachedDeviceEnablesItsMenusAndPomeraLinkPastesItsLatestMemo()
+    {
+        Assert.True(File.Exists("/p/pomeraCopy.exe"), "attach the stand-in device first: mount --bind stubs/pomera /p");
+        Run(form =>
+        {
+            Assert.True(Get<ToolStripMenuItem>(form, "menuMainData").Enabled);
+            Assert.True(Get<ToolStripMenuItem>(form, "filecopyMenu").Enabled);
+            Answer(DialogResult.Yes);
+            Click(form, "menuPomeLink");
+            Assert.Contains("pomeraドライブ： /p", Said[0]);
+            Assert.Equal(File.ReadAllText("/p/pomera/memo.txt").Trim(), form.textBox1.Text.Trim());
+        });
+    }
+}
