@@ -37,7 +37,7 @@ namespace pomeditor
             // 
             this.mojisuLabel.Location = new System.Drawing.Point(12, 12);
             this.mojisuLabel.Name = "mojisuLabel";
-            this.mojisuLabel.Size = new System.Drawing.Size(267, 100);
+            this.mojisuLabel.Size = new System.Drawing.Size(267, 124);
             this.mojisuLabel.TabIndex = 0;
             // 
             // mojisuForm
@@ -45,7 +45,7 @@ namespace pomeditor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(211)))), ((int)(((byte)(224)))), ((int)(((byte)(203)))));
-            this.ClientSize = new System.Drawing.Size(292, 121);
+            this.ClientSize = new System.Drawing.Size(292, 145);
             this.Controls.Add(this.mojisuLabel);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

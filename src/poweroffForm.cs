@@ -94,7 +94,6 @@ namespace pomeditor
             // timeListBox
             // 
             this.timeListBox.BackColor = System.Drawing.Color.FromArgb(211, 224, 203);
-            this.timeListBox.ItemHeight = 12;
             this.timeListBox.Items.AddRange(new object[] {
             "OFF",
             "1分",
@@ -107,7 +106,7 @@ namespace pomeditor
             "1時間"});
             this.timeListBox.Location = new System.Drawing.Point(24, 27);
             this.timeListBox.Name = "timeListBox";
-            this.timeListBox.Size = new System.Drawing.Size(120, 112);
+            this.timeListBox.Size = new System.Drawing.Size(120, 124);
             this.timeListBox.TabIndex = 0;
             this.timeListBox.KeyDown += new System.Windows.Forms.KeyEventHandler(this.timeListBox_KeyDown);
             // 
@@ -116,7 +115,7 @@ namespace pomeditor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(211, 224, 203);
-            this.ClientSize = new System.Drawing.Size(292, 151);
+            this.ClientSize = new System.Drawing.Size(292, 163);
             this.Controls.Add(this.timeListBox);
             this.Controls.Add(this.label1);
             this.ForeColor = System.Drawing.Color.Black;
