@@ -59,8 +59,6 @@ public class EditTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "l1\r\nl2\r\nl3\r\nl4 end\r\nl5";
-            box.Select(0, 0);
             Call(box, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, -120));
             Assert.Equal(11, box.SelectionStart);
             Call(box, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
@@ -74,7 +72,7 @@ public class EditTests
             Assert.Equal(box.TextLength, box.SelectionStart);
             Key(box, Keys.Control | Keys.Alt | Keys.Home);
             Assert.Equal(0, box.SelectionStart);
-        });
+        }, "l1\r\nl2\r\nl3\r\nl4 end\r\nl5");
     }
 
     [Fact]

@@ -36,8 +36,6 @@ public class SearchTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "cat dog cat dog cat";
-            box.Select(0, 0);
             SearchDialog("dog");
             Click(form, "menuFind");
             Assert.Equal(4, box.SelectionStart);
@@ -46,7 +44,7 @@ public class SearchTests
             Assert.Equal(12, box.SelectionStart);
             Key(box, Keys.Shift | Keys.F3);
             Assert.Equal(4, box.SelectionStart);
-        });
+        }, "cat dog cat dog cat");
     }
 
     [Fact]
@@ -55,8 +53,6 @@ public class SearchTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "ab ab";
-            box.Select(0, 0);
             var quick = Get<TextBox>(form, "searchTextBox");
             quick.Text = "ab";
             Get<Button>(form, "searchButton").PerformClick();
@@ -67,7 +63,7 @@ public class SearchTests
             Answer(DialogResult.OK);
             Get<Button>(form, "searchButton").PerformClick();
             Assert.StartsWith("「検索文字列」が見つかりません", Said[0]);
-        });
+        }, "ab ab");
     }
 
     [Fact]
@@ -76,8 +72,6 @@ public class SearchTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "x1 x2 x3";
-            box.Select(0, 0);
             Get<TextBox>(form, "searchTextBox").Text = "x";
             Click(form, "menuNext");
             Assert.Equal(0, box.SelectionStart);
@@ -85,7 +79,7 @@ public class SearchTests
             Assert.Equal(3, box.SelectionStart);
             Key(box, Keys.F3);
             Assert.Equal(6, box.SelectionStart);
-        });
+        }, "x1 x2 x3");
     }
 
     [Fact]
@@ -94,8 +88,6 @@ public class SearchTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "ab Ab ab";
-            box.Select(0, 0);
             SearchDialog("ab", caseSensitive: true);
             Click(form, "menuFind");
             Assert.Equal(0, box.SelectionStart);
@@ -113,7 +105,7 @@ public class SearchTests
             Get<Button>(form, "searchButton").PerformClick();
             Assert.Equal(2, Said.Count);
             Assert.All(Said, text => Assert.StartsWith("「検索文字列」が見つかりません", text));
-        });
+        }, "ab Ab ab");
     }
 
     [Fact]
@@ -121,14 +113,12 @@ public class SearchTests
     {
         Run(form =>
         {
-            form.textBox1.Text = "a-b-a-b-a";
-            form.textBox1.Select(0, 0);
             ReplaceDialog("a", "xx", "allButton");
             Answer(DialogResult.OK);
             Click(form, "menuReplace");
             Assert.Equal("xx-b-xx-b-xx", form.textBox1.Text);
             Assert.Single(Said);
-        });
+        }, "a-b-a-b-a");
     }
 
     [Fact]
@@ -137,8 +127,6 @@ public class SearchTests
         Run(form =>
         {
             var box = form.textBox1;
-            box.Text = "a-a";
-            box.Select(0, 0);
             ReplaceDialog("a", "x", "noButton");
             Click(form, "menuReplace");
             Assert.Equal("a-a", box.Text);
@@ -149,7 +137,7 @@ public class SearchTests
             ReplaceDialog("a", "x", null);
             Click(form, "menuReplace");
             Assert.Equal("x-a", box.Text);
-        });
+        }, "a-a");
     }
 
     [Fact]
