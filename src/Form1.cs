@@ -665,9 +665,9 @@ namespace pomeditor
             searchRun = this.searchForm.as_searchRun();
             searchTextBox.Text = searchWord;
             if (updownCheck == false)
-                upRadioButton.Select();
+                upRadioButton.Checked = true;
             else if (updownCheck == b)
-                downRadioButton.Select();
+                downRadioButton.Checked = true;
             if (searchRun != false)
             {
                 fusenSearch(searchWord, updownCheck); //検索を実行する

@@ -221,15 +221,14 @@ namespace pomeditor
             _searchRun = searchRun;
 
             check = updownCheck;
-            if (!check) upRadioButton.Select();
-            else if (check == true) downRadioButton.Select();
+            if (!check) upRadioButton.Checked = true;
+            else if (check == true) downRadioButton.Checked = true;
 
             check = lgsmCheck;
-            if (check) suruRadioButton.Select(); 
-            else shinaiRadioButton.Select();
+            if (check) suruRadioButton.Checked = true; 
+            else shinaiRadioButton.Checked = true;
 
-            // Select on the radio buttons above moves focus, so this comes last to leave the
-            // search box focused.
+            // The search box takes the focus, so typing starts there.
             searchTextBox.Select();
         }
 

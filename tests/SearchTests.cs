@@ -105,6 +105,16 @@ public class SearchTests
             Get<Button>(form, "searchButton").PerformClick();
             Assert.Equal(2, Said.Count);
             Assert.All(Said, text => Assert.StartsWith("「検索文字列」が見つかりません", text));
+            When<searchForm>(dialog =>
+            {
+                Assert.True(Find<RadioButton>(dialog, "suruRadioButton").Checked);
+                Find<RadioButton>(dialog, "upRadioButton").Checked = true;
+                Enter(dialog, "searchTextBox", "Ab");
+            });
+            Key(box, Keys.Control | Keys.Alt | Keys.End);
+            Click(form, "menuFind");
+            Assert.True(Get<RadioButton>(form, "upRadioButton").Checked);
+            Assert.Equal(3, box.SelectionStart);
         }, "ab Ab ab");
     }
 
