@@ -1444,10 +1444,10 @@ namespace pomeditor
 
         private void openFolder(string driveName)
         {
-            // This builds an explorer argument like "/n,E:\pomera\" that opens the pomera folder
-            // on the given drive.
-            string c = @"/n," + driveName;
-            string csubFolder = @"pomera\";
+            // This builds an explorer argument like "/n,E:\pomera" (or "/n,/p/pomera") that opens
+            // the pomera folder on the given drive.
+            string c = @"/n,";
+            string csubFolder = System.IO.Path.Combine(driveName, "pomera");
             string cAll = c + csubFolder;
             try
             {

@@ -208,6 +208,32 @@ static class Ui
     }
 
     /// <summary>
+    /// Runs the test with a program of that name first on PATH that keeps the arguments it is
+    /// started with; returns them, or null when it never started.
+    /// </summary>
+    public static string Started(string program, Action<Form1> test)
+    {
+        var folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(folder);
+        var ran = Path.Combine(folder, "ran");
+        var file = Path.Combine(folder, program);
+        File.WriteAllText(file, "#!/bin/sh\necho \"$*\" > '" + ran + ".new' && mv '" + ran + ".new' '" + ran + "'\n");
+        Process.Start("chmod", "+x " + file).WaitForExit();
+        var path = Environment.GetEnvironmentVariable("PATH");
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
+        try
+        {
+            Run(test);
+            for (int i = 0; i < 100 && !File.Exists(ran); i++) Thread.Sleep(100);
+            return File.Exists(ran) ? File.ReadAllText(ran).Trim() : null;
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+    }
+
+    /// <summary>
     /// Starts the editor afresh in a child process (see Child) with the settings folder and
     /// command line given; returns the text it started with.
     /// </summary>

@@ -38,31 +38,14 @@ public class ToolTests
     [Fact]
     public void CharacterMapRunsTheProgramOfThatName()
     {
-        var folder = Path.GetDirectoryName(TempFile(""));
-        var ran = Path.Combine(folder, "charmap.ran");
-        File.Delete(ran);
-        var program = Path.Combine(folder, "charmap.exe");
-        File.WriteAllText(program, "#!/bin/sh\ntouch '" + ran + "'\n");
-        Process.Start("chmod", "+x " + program).WaitForExit();
-        var path = Environment.GetEnvironmentVariable("PATH");
-        Environment.SetEnvironmentVariable("PATH", folder + ":" + path);
-        try
-        {
-            Run(form => Click(form, "menuMojiP"));
-            for (int i = 0; i < 100 && !File.Exists(ran); i++) Thread.Sleep(100);
-            Assert.True(File.Exists(ran));
-        }
-        finally
-        {
-            Environment.SetEnvironmentVariable("PATH", path);
-        }
+        Assert.NotNull(Started("charmap.exe", form => Click(form, "menuMojiP")));
     }
 
     [Fact]
     public void AttachedDeviceEnablesItsMenusAndPomeraLinkPastesItsLatestMemo()
     {
         Assert.True(File.Exists("/p/pomeraCopy.exe"), "attach the stand-in device first: mount --bind stubs/pomera /p");
-        Run(form =>
+        var asked = Started("explorer.exe", form =>
         {
             Assert.True(Get<ToolStripMenuItem>(form, "menuMainData").Enabled);
             Assert.True(Get<ToolStripMenuItem>(form, "filecopyMenu").Enabled);
@@ -70,6 +53,8 @@ public class ToolTests
             Click(form, "menuPomeLink");
             Assert.Contains("pomeraドライブ： /p", Said[0]);
             Assert.Equal(File.ReadAllText("/p/pomera/memo.txt").Trim(), form.textBox1.Text.Trim());
+            Click(form, "menuMemoryFormat");
         });
+        Assert.Equal("/n,/p/pomera", asked);
     }
 }
