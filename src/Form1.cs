@@ -172,7 +172,7 @@ namespace pomeditor
             if (System.Diagnostics.Process.GetProcessesByName(System.Diagnostics.Process.GetCurrentProcess().ProcessName).Length > 1)
             {
                 MessageBox.Show("多重起動はできません。", "pomeditor");
-                Application.Exit();
+                Environment.Exit(0); // メッセージループの前なのでプロセスごと終了する
             }
         }
 
@@ -337,6 +337,7 @@ namespace pomeditor
         {
             setDirty(true);
             countReset();
+            resetSleep(); //入力が行われたらスリープ時間を更新する。
         }
 
         //確認ダイアログ
@@ -481,7 +482,9 @@ namespace pomeditor
             string fileName = GetFileNameString(editFilePath, '\\');
             
             // ファイルの編集内容が保存でされているか確認
-            if (confirmDestructionText("開く", "すでにファイルが開かれています。\n\n編集中のファイルを保存しますか？") != DialogResult.Cancel)
+            choice = confirmDestructionText("開く", "すでにファイルが開かれています。\n\n編集中のファイルを保存しますか？");
+            if (choice == DialogResult.Yes) fileSave(); // 編集した結果を保存する（保存をキャンセルした時は開かない）
+            if (choice != DialogResult.Cancel)
             {
                 openFileDlg.FileName = fileName == "" ? "無題.txt" : fileName;
                 openFileDlg.ShowDialog(this);
@@ -538,6 +541,10 @@ namespace pomeditor
             {
                 File.WriteAllText(editFilePath, textBox1.Text, Encoding.Default); // ファイルを保存する
                 this.Text = GetFileNameString(editFilePath, '\\');
+                getFileName(); // 次の起動で開くファイルを保存したファイルにする
+                Properties.Settings.Default.editFileName = editFileName; // ファイル名を保存
+                Properties.Settings.Default.editFilePath = editFilePath; // ファイルパスを保存
+                Properties.Settings.Default.Save(); // _settingsを保存
                 setDirty(false);
                 ShowSaveDateTime(); //保存した日時を表示
             }
@@ -637,10 +644,12 @@ namespace pomeditor
                         break;
                     case replaceSelect.All:
                         // Each pass replaces the current selection and then searches again from
-                        // the caret. The loop ends only when fusenSearch sets replaceCount after a
-                        // search with no match.
+                        // the caret, which goes back before the replacement when searching up, so
+                        // the replacement is never searched. The loop ends only when fusenSearch
+                        // sets replaceCount after a search with no match.
                         while (replaceCount == false) { 
                             textBox1.SelectedText = replaceWord;
+                            if (updownCheck == false) textBox1.SelectionStart -= replaceWord.Length; //上へ置換する時は置換した文字列の前から検索する
                             fusenCount = false; //カウントなしで検索させる
                             searchStart(); //検索実行
                         }
@@ -696,15 +705,16 @@ namespace pomeditor
             else // カウント中は、検索文字列の位置によってスキップするように。
             {
                 // f3Minus and f3Plus equal 1 only on the first press in a direction, after a
-                // reversal, or after a failed search. In that case the window is shifted by the
-                // word length so the match that is currently selected is not found again.
+                // reversal, or after a failed search. In that case the window is moved past the
+                // match that is currently selected (to its end going down, to its start going up)
+                // so that match is not found again.
                 if (updown == true && f3Minus == 1)
                 {
                     fusenStartIndex = findPoint + findStringLength; // 次検索は、窓移動のとき、今のカーソル位置＋検索文字数分をスキップする（後ろからの検索）
                 }
                 if (updown == false && f3Plus == 1)
                 {
-                    fusenStartIndex = fusenStartIndex - findStringLength; // 前検索は、今の窓位置−検索文字数をスキップする。（前からの検索）
+                    fusenStartIndex = findPoint; // 前検索は、今のカーソル位置より前を検索する。（前からの検索）
                 }
             }
             if (updown == true)
@@ -726,22 +736,22 @@ namespace pomeditor
             if (updown == false)
             {
                 int highStartIndex;
-                // LastIndexOf searches backwards from highStartIndex. The start is pulled back
-                // inside the text, and very small positions fall back to 0 so the index never goes
-                // negative.
+                // Only a match that ends before fusenStartIndex is found, so LastIndexOf searches
+                // backwards from the character before it. The start is pulled back inside the
+                // text, and a start with no room for the word before it finds nothing.
                 if (fusenStartIndex > monLength)
                 {
                     fusenStartIndex = monLength - findStringLength; //開始位置がテキストの長さを超える場合
                 }
                 if (fusenStartIndex - findStringLength < 0) //開始位置から検索文字列を足すと０以下になる場合
                 {
-                    highStartIndex = 0;
+                    highStartIndex = -1; // 前に検索文字列が入らないので見つからない
                 }
                 else
                 {
-                    highStartIndex = fusenStartIndex;
+                    highStartIndex = fusenStartIndex - 1; // 開始位置の手前の文字から前へ検索する
                 }
-                findPoint = channk.LastIndexOf(findString, highStartIndex, lgsmCheck ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase); //検索スタート
+                findPoint = highStartIndex < 0 ? -1 : channk.LastIndexOf(findString, highStartIndex, lgsmCheck ? StringComparison.CurrentCulture : StringComparison.CurrentCultureIgnoreCase); //検索スタート
             }
             // A failed search sets replaceCount, which is the signal that ends the replace-all
             // loop. It also sets both direction counters to 1, so the next press recomputes the
@@ -1250,6 +1260,9 @@ namespace pomeditor
                 catch (System.IO.IOException)
                 {
                 }
+                catch (UnauthorizedAccessException) //exeの場所に書き込めない場合
+                {
+                }
             }
         }
 
@@ -1455,7 +1468,7 @@ namespace pomeditor
             }
             catch
             {
-                MessageBox.Show(pomeraDrive + @" ドライブを開けません。" + "\npomeraの接続を確認してください", "pomeditor");
+                MessageBox.Show(driveName + @" ドライブを開けません。" + "\npomeraの接続を確認してください", "pomeditor");
             }
         }
 

@@ -72,6 +72,8 @@ public class DisplayTests
             var menu = Get<MenuStrip>(form, "menuStrip1");
             PowerOff(form, 2);
             Tick(form, 179);
+            form.textBox1.SelectedText = "typed";
+            Tick(form, 179);
             Assert.True(menu.Enabled);
             Tick(form, 1);
             Assert.False(menu.Enabled);

@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -33,6 +34,21 @@ public class FileTests
             Assert.Equal(250, form.textBox1.Height);
             Assert.True(Get<MenuStrip>(form, "menuStrip1").Enabled);
         });
+        // Mono names another mono process "mono-sgen", so a program of this name stands for the
+        // copy that is already running.
+        var running = Path.Combine(NewFolder(), "pomeditor.Tests");
+        File.Copy("/bin/sleep", running);
+        using (var first = Process.Start(running, "60"))
+        {
+            try
+            {
+                Assert.Equal("多重起動はできません。", Fresh(NewFolder(), null, TempFile("given")));
+            }
+            finally
+            {
+                first.Kill();
+            }
+        }
     }
 
     [Fact]
@@ -62,8 +78,13 @@ public class FileTests
             Assert.Equal("given", form.textBox1.Text);
             Assert.Equal(Path.GetFileName(CommandLineFile), form.Text);
             var chosen = TempFile("chosen");
+            var saved = Path.Combine(NewFolder(), "saved.txt");
+            form.textBox1.Text = "edited";
+            Answer(DialogResult.Yes);
+            Answer(Get<SaveFileDialog>(form, "saveFileDlg"), saved);
             Answer(Get<OpenFileDialog>(form, "openFileDlg"), chosen);
             Click(form, "menuOpen");
+            Assert.Equal("edited", File.ReadAllText(saved, Encoding.Default));
             Assert.Equal("chosen", form.textBox1.Text);
             var data = new DataObject(DataFormats.FileDrop, new[] { TempFile("dropped") });
             Call(form.textBox1, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
@@ -107,6 +128,21 @@ public class FileTests
             var backup = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "text~.tmp");
             Assert.Equal("unsaved", File.ReadAllText(backup, Encoding.Default));
             File.Delete(backup);
+            Directory.CreateDirectory(backup); // the backup can't be written there
+            try
+            {
+                pomeditor.Properties.Settings.Default.dirtyFlag = false;
+                pomeditor.Properties.Settings.Default.Save();
+                form = Start();
+                form.textBox1.Text = "unsaved";
+                Click(form, "menuEnd");
+                pomeditor.Properties.Settings.Default.Reload();
+                Assert.True(pomeditor.Properties.Settings.Default.dirtyFlag);
+            }
+            finally
+            {
+                Directory.Delete(backup);
+            }
         });
     }
 

@@ -114,7 +114,7 @@ static class Ui
     /// <summary>Answers the next file dialog with the path given, as its open or save button does.</summary>
     public static void Answer(FileDialog dialog, string path)
     {
-        When(f => f.GetType().Name == "DialogForm", f =>
+        When(f => f == Get<Form>(dialog, "form"), f =>
         {
             Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
             Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);

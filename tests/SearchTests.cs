@@ -5,21 +5,23 @@ using static Ui;
 
 public class SearchTests
 {
-    static void SearchDialog(string word, bool caseSensitive = false)
+    static void SearchDialog(string word, bool caseSensitive = false, bool up = false)
     {
         When<searchForm>(dialog =>
         {
             Assert.False(Find<Panel>(dialog, "replacePanel").Visible);
             if (caseSensitive) Find<RadioButton>(dialog, "suruRadioButton").Checked = true;
+            if (up) Find<RadioButton>(dialog, "upRadioButton").Checked = true;
             Enter(dialog, "searchTextBox", word);
         });
     }
 
-    static void ReplaceDialog(string word, string with, string choice)
+    static void ReplaceDialog(string word, string with, string choice, bool up = false)
     {
         When<searchForm>(dialog =>
         {
             Assert.True(Find<Panel>(dialog, "replacePanel").Visible);
+            if (up) Find<RadioButton>(dialog, "upRadioButton").Checked = true;
             Find<TextBox>(dialog, "replaceTextBox").Text = with;
             Enter(dialog, "searchTextBox", word);
         });
@@ -44,6 +46,17 @@ public class SearchTests
             Assert.Equal(12, box.SelectionStart);
             Key(box, Keys.Shift | Keys.F3);
             Assert.Equal(4, box.SelectionStart);
+            SearchDialog("cat d", up: true);
+            Key(box, Keys.Control | Keys.Alt | Keys.End);
+            Click(form, "menuFind");
+            Assert.Equal(8, box.SelectionStart);
+            Key(box, Keys.Shift | Keys.F3);
+            Assert.Equal(0, box.SelectionStart);
+            Get<TextBox>(form, "searchTextBox").Text = "c";
+            Key(box, Keys.Control | Keys.Alt | Keys.End);
+            Key(box, Keys.Shift | Keys.F3);
+            Key(box, Keys.Shift | Keys.F3);
+            Assert.Equal(8, box.SelectionStart);
         }, "cat dog cat dog cat");
     }
 
@@ -128,6 +141,11 @@ public class SearchTests
             Click(form, "menuReplace");
             Assert.Equal("xx-b-xx-b-xx", form.textBox1.Text);
             Assert.Single(Said);
+            Key(form.textBox1, Keys.Control | Keys.Alt | Keys.End);
+            ReplaceDialog("b", "bb", "allButton", up: true);
+            Answer(DialogResult.OK);
+            Click(form, "menuReplace");
+            Assert.Equal("xx-bb-xx-bb-xx", form.textBox1.Text);
         }, "a-b-a-b-a");
     }
 
