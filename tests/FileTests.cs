@@ -164,7 +164,15 @@ public class FileTests
     {
         Run(() =>
         {
+            // A start that is never closed (killed, or a second start beside it) leaves what it
+            // saved on opening its file: from no settings file, that must hold the defaults too.
+            var local = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (var company in Directory.GetDirectories(local))
+                foreach (var folder in Directory.GetDirectories(company, "pomeditor.Tests_*")) Directory.Delete(folder, true);
+            pomeditor.Properties.Settings.Default.Reload();
             var form = Start();
+            pomeditor.Properties.Settings.Default.Reload();
+            Assert.Equal("26文字、17行", pomeditor.Properties.Settings.Default.mojiLabel);
             When<haikei>(dialog => Find<Button>(dialog, "blackButton").PerformClick());
             Click(form, "menuHaikei");
             form.Close();
