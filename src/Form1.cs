@@ -858,25 +858,25 @@ namespace pomeditor
                     mojisuCount();
                     break;
                 //上へ連続スキップ
-                case Keys.LButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
-                case Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Left | Keys.Control | Keys.Alt:
+                case Keys.Home | Keys.Control | Keys.Alt:
                     textBox1.Select(0, 0);
                     textBox1.ScrollToCaret();
                     countReset();
                     break;
                 //下へ連続スキップ
-                case Keys.LButton | Keys.RButton | Keys.Space | Keys.Control | Keys.Alt:
-                case Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.End | Keys.Control | Keys.Alt:
+                case Keys.Right | Keys.Control | Keys.Alt:
                     textBox1.Select(textBox1.TextLength, 0);
                     textBox1.ScrollToCaret();
                     countReset();
                     break;
                 //左へ連続スキップ
-                case Keys.LButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Left | Keys.Alt:
                     linehomeJump();
                     break;
                 //右へ連続スキップ
-                case Keys.LButton | Keys.RButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Right | Keys.Alt:
                     lineendJump();
                     break;
                 //だぶらないために空追加。特に意味なし。
@@ -884,9 +884,9 @@ namespace pomeditor
                     break;
                 case Keys.J | Keys.Alt:
                     break;
-                case Keys.RButton | Keys.MButton | Keys.Space | Keys.Control | Keys.Alt:
+                case Keys.Up | Keys.Control | Keys.Alt:
                     break;
-                case Keys.RButton | Keys.MButton | Keys.Space | Keys.Alt:
+                case Keys.Up | Keys.Alt:
                     break;
                 case Keys.M | Keys.Alt:
                     break;
