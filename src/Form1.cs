@@ -667,7 +667,6 @@ namespace pomeditor
 
         private void searchStart()
         {
-            bool b = true;
             searchWord = this.searchForm.as_searchWord();
             updownCheck = this.searchForm.as_updownCheck();
             lgsmCheck = this.searchForm.as_lgsmCheck();
@@ -675,7 +674,7 @@ namespace pomeditor
             searchTextBox.Text = searchWord;
             if (updownCheck == false)
                 upRadioButton.Checked = true;
-            else if (updownCheck == b)
+            else if (updownCheck == true)
                 downRadioButton.Checked = true;
             if (searchRun != false)
             {
@@ -692,7 +691,6 @@ namespace pomeditor
          * */
         private void fusenSearch(string findString, bool updown)
         {
-            bool s = true;
             replaceCount = false; //置換処理に使用するカウントをリセット
             string channk = textBox1.Text;
             findStringLength = findString.Length;
@@ -781,7 +779,7 @@ namespace pomeditor
                 // After a match, the window moves past the match when searching down, or to its
                 // start when searching up, so that repeated presses step through successive
                 // matches.
-                if (updown == false) fusenStartIndex = findPoint; else if (updown == s) fusenStartIndex = findPoint + findStringLength;
+                if (updown == false) fusenStartIndex = findPoint; else if (updown == true) fusenStartIndex = findPoint + findStringLength;
                 fusenCount = true;
 
             }
@@ -1282,7 +1280,6 @@ namespace pomeditor
         private void timerForm1_Tick(object sender, EventArgs e)
         {
             nowTime++;
-            int mstateLabelString = endTime - nowTime;
             if (endTime == nowTime)
             {
                 // The timer stops here and is restarted only by resetSleep or a power-off setting

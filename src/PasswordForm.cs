@@ -145,7 +145,6 @@ namespace pomeditor
             string _pass = passinputTextBox.Text;
             string _passRe = passReinputTextBox.Text;
             string _nowpass = nowpassTextBox.Text;
-            System.Windows.Forms.DialogResult result;
             // Once both boxes match, this is the new password's length. With > 3 below and
             // MaxLength 8, that allows 4 to 8 characters: "ab12" typed twice is accepted, "abc" is
             // not.
@@ -156,14 +155,14 @@ namespace pomeditor
             if ((_passWord == "") && (_pass == _passRe) && (maxlngth > 3))
             {
                 _passWord = _pass;
-                result= System.Windows.Forms.MessageBox.Show("パスワードを設定しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
+                System.Windows.Forms.MessageBox.Show("パスワードを設定しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Close();
             }
             else if ((_passWord == _nowpass) && (_pass == _passRe) && (_pass != "") && (maxlngth > 3))
             {
                 _passWord = _pass;
-                result= System.Windows.Forms.MessageBox.Show("パスワードを設定しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
+                System.Windows.Forms.MessageBox.Show("パスワードを設定しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Close();
             }
@@ -172,14 +171,14 @@ namespace pomeditor
                 // Clearing stores the empty string, the same value that means no password is set.
                 _passWord = _pass;
 
-                result= System.Windows.Forms.MessageBox.Show("パスワードを解除しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
+                System.Windows.Forms.MessageBox.Show("パスワードを解除しました。\nＥＮＴＥＲキーを押してください。", "pomeditor",
                                                                     MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Close();
             }
             else
             {
 
-                result = System.Windows.Forms.MessageBox.Show("パスワードが間違っています。\n正しいパスワードを入力してください。\nＥＮＴＥＲキーを押してください。",
+                System.Windows.Forms.MessageBox.Show("パスワードが間違っています。\n正しいパスワードを入力してください。\nＥＮＴＥＲキーを押してください。",
                                                                                 "pomeditor", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 
                 // On any failure all three boxes are emptied. Focus returns to the first box for

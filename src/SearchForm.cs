@@ -194,7 +194,6 @@ namespace pomeditor
                                             bool searchRun, int colorNum, searchMode mode)
         {
             // Windows フォーム デザイナ サポートに必要
-            bool check;
             InitializeComponent();
 
             FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -220,12 +219,10 @@ namespace pomeditor
             _lgsmCheck = lgsmCheck;
             _searchRun = searchRun;
 
-            check = updownCheck;
-            if (!check) upRadioButton.Checked = true;
-            else if (check == true) downRadioButton.Checked = true;
+            if (!updownCheck) upRadioButton.Checked = true;
+            else if (updownCheck == true) downRadioButton.Checked = true;
 
-            check = lgsmCheck;
-            if (check) suruRadioButton.Checked = true; 
+            if (lgsmCheck) suruRadioButton.Checked = true; 
             else shinaiRadioButton.Checked = true;
 
             // The search box takes the focus, so typing starts there.
