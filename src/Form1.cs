@@ -1559,7 +1559,7 @@ namespace pomeditor
         {
             this.betweenForm = new betweenForm(monColor, textBetween);
             this.betweenForm.ShowDialog();
-            textBetween = this.betweenForm.as_testBetween();
+            textBetween = this.betweenForm.as_textBetween();
             mojiHenkou();
         }
 

@@ -145,7 +145,7 @@ namespace pomeditor
             set { _textBetween = value; }
         }
 
-        public int as_testBetween()
+        public int as_textBetween()
         {
             return _textBetween;            //行間情報を返す
         }
