@@ -540,8 +540,8 @@ namespace pomeditor
             try
             {
                 File.WriteAllText(editFilePath, textBox1.Text, Encoding.Default); // ファイルを保存する
-                this.Text = GetFileNameString(editFilePath, '\\');
                 getFileName(); // 次の起動で開くファイルを保存したファイルにする
+                this.Text = editFileName;
                 Properties.Settings.Default.editFileName = editFileName; // ファイル名を保存
                 Properties.Settings.Default.editFilePath = editFilePath; // ファイルパスを保存
                 Properties.Settings.Default.Save(); // _settingsを保存
